@@ -9,9 +9,11 @@ using Xunit;
 /// </summary>
 static class scene
 {
+	// As the start does, then one frame more, in which what the first spawned starts.
 	public static void Start()
 	{
 		gameScene.Build();
+		Engine.Frame();
 		Engine.Frame();
 	}
 

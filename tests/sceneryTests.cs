@@ -8,7 +8,6 @@ public class sceneryTests
 	public void TheWindowAroundTheShipIsFilledAndMovesPastItsEdge()
 	{
 		scene.Start();
-		scene.Frames(1);
 		Assert.Equal(400, scene.Clones("star").Length);
 		Assert.NotEmpty(scene.Clones("largeAsteroid"));
 		Assert.NotEmpty(scene.Clones("asteroidPieceLarge"));
@@ -32,7 +31,6 @@ public class sceneryTests
 	public void NothingSpawnsInsideTheStationsClearZone()
 	{
 		scene.Start();
-		scene.Frames(1);
 		Assert.DoesNotContain(scene.Clones("smallAsteroid").Concat(scene.Clones("asteroidPiece")), o =>
 			o.transform.position.x >= -4 && o.transform.position.x <= 6 && o.transform.position.y >= -3 && o.transform.position.y <= 5);
 	}

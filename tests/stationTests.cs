@@ -6,6 +6,7 @@ public class stationTests
 	public void TheZonesOpenTheMenusAndTheStoreAndLeavingThemClosesAll()
 	{
 		scene.Start();
+		foundryMenuButtons.innerCollider = 0;
 		scene.Touch("CrewPod", "foundryCenter");
 		Assert.True(scene.Named("foundryMenu").activeSelf);
 		Assert.False(scene.Named("foundryLocator").activeSelf);

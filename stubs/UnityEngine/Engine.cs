@@ -50,11 +50,12 @@ namespace UnityEngine
 		// The two objects start (or stop) overlapping; each hears of it in the next frame.
 		public static void Touch(GameObject a, GameObject b, bool start = true) { touches.Add((a, b, start)); }
 
-		// One frame, in Unity's order; objects made during it take part from the next.
+		// One frame, in Unity's order; objects made and coroutines started during it go on from the next.
 		public static void Frame()
 		{
 			Time.time += Time.deltaTime;
 			var scene = objects.ToArray();
+			var waiting = coroutines.ToArray();
 			foreach (var behaviour in Running(scene, false))
 			{
 				behaviour.started = true;
@@ -74,7 +75,7 @@ namespace UnityEngine
 					Send(behaviour, "OnMouseDown");
 			clicks.Clear();
 			Broadcast(scene, "Update");
-			foreach (var coroutine in coroutines.ToArray())
+			foreach (var coroutine in waiting)
 				if (coroutines.Contains(coroutine) && !coroutine.routine.MoveNext())
 					coroutines.Remove(coroutine);
 			Broadcast(scene, "LateUpdate");
