@@ -2,6 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Collisions with the ship and the station's ring.
+/// </summary>
 public class collisionTests
 {
 	[Fact]

@@ -2,6 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Firing: projectileSpawn, statusBarScale and projectileMovement.
+/// </summary>
 public class firingTests
 {
 	[Fact]

@@ -1,6 +1,9 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Flying: playerMovement, the locator and the drag of the station's zones.
+/// </summary>
 public class flyingTests
 {
 	[Fact]

@@ -1,5 +1,8 @@
 using Xunit;
 
+/// <summary>
+/// The HUD (playerGUIText) and the totals and prices that player keeps.
+/// </summary>
 public class hudTests
 {
 	[Fact]
@@ -19,8 +22,7 @@ public class hudTests
 		Assert.Equal("12", scene.Label(560, 574));
 		Assert.Null(scene.Label(466, 179));
 
-		scene.OpenStore();
-		scene.OpenTab("shipUpgrades");
+		scene.OpenStore("shipUpgrades");
 		player.currentHealth = 400;
 		player.currentHull = 1;
 		scene.Frames(1);

@@ -2,6 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Mining: particleDestroy and oreSpawn.
+/// </summary>
 public class miningTests
 {
 	private static GameObject[] Ores()

@@ -1,6 +1,9 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The part shop: partMenuButtons and partPropertiesButtons.
+/// </summary>
 public class partShopTests
 {
 	private static string Sprite(string name)
@@ -13,8 +16,7 @@ public class partShopTests
 	{
 		scene.Start();
 		partMenuButtons.purchasedWings = 0;
-		scene.OpenStore();
-		scene.OpenTab("shipCustomization");
+		scene.OpenStore("shipCustomization");
 		Assert.True(scene.Named("bodiesLevel1").activeSelf);
 		player.Kascade = 1000;
 		scene.Click("wingsButton");
@@ -38,8 +40,7 @@ public class partShopTests
 	public void APartsEntryShowsItsDescriptionAndPriceOnThePurchaseTab()
 	{
 		scene.Start();
-		scene.OpenStore();
-		scene.OpenTab("shipCustomization");
+		scene.OpenStore("shipCustomization");
 		scene.Click("CrewPodStats");
 		Assert.True(scene.Named("partStatsIndicator").activeSelf);
 		Assert.Equal("CrewPodDescription", Sprite("partDescription"));
@@ -64,8 +65,7 @@ public class partShopTests
 	{
 		scene.Start();
 		partMenuButtons.purchasedMisc = 0;
-		scene.OpenStore();
-		scene.OpenTab("shipCustomization");
+		scene.OpenStore("shipCustomization");
 		player.Kascade = 999;
 		scene.Click("miscButton");
 		scene.Click("miscButton");

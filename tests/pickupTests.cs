@@ -2,6 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Picking up ore.
+/// </summary>
 public class pickupTests
 {
 	[Fact]

@@ -1,12 +1,14 @@
 using Xunit;
 
+/// <summary>
+/// Repairs: the repair buttons and panels of shipUpgradeButtons.
+/// </summary>
 public class repairTests
 {
 	private static void Damaged()
 	{
 		scene.Start();
-		scene.OpenStore();
-		scene.OpenTab("shipUpgrades");
+		scene.OpenStore("shipUpgrades");
 		player.ShieldBonus = 2;
 		player.currentHealth = 400;
 		player.currentHull = 1;

@@ -68,12 +68,14 @@ static class scene
 		return Clones("singleBlast(").Last();
 	}
 
-	public static void OpenStore()
+	public static void OpenStore(string tab = null)
 	{
 		storeMenuButtons.buttonPressed = 0;
 		Touch("CrewPod", "foundryCenter");
 		Touch("CrewPod", "foundryInnerCollider");
 		Click("storeButton");
+		if (tab != null)
+			OpenTab(tab);
 	}
 
 	public static void OpenTab(string tab)

@@ -2,6 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The scenery around the ship: chunkSpawner and despawnRange.
+/// </summary>
 public class sceneryTests
 {
 	[Fact]

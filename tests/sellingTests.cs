@@ -1,5 +1,8 @@
 using Xunit;
 
+/// <summary>
+/// Selling ore at the station.
+/// </summary>
 public class sellingTests
 {
 	private static void Hold(int each)

@@ -2,6 +2,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The ship's parts: their stats, their edge markers and the editor's grid cells.
+/// </summary>
 public class shipPartTests
 {
 	[Fact]
@@ -29,8 +32,7 @@ public class shipPartTests
 	public void GridCellsShowWhatLiesOnThem()
 	{
 		scene.Start();
-		scene.OpenStore();
-		scene.OpenTab("shipCustomization");
+		scene.OpenStore("shipCustomization");
 		var edge = scene.Clones("shipEdge(Clone)")[0];
 		foreach (var cell in new[] { "Grid4_5", "Grid4_4" })
 		{

@@ -1,5 +1,8 @@
 using Xunit;
 
+/// <summary>
+/// The station's zones, menus and store: foundryTraits, foundryMenuButtons and storeClose.
+/// </summary>
 public class stationTests
 {
 	[Fact]

@@ -1,6 +1,9 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The store's tabs and levels: storeMenuButtons and shipEditorTraits.
+/// </summary>
 public class storeTests
 {
 	[Fact]
@@ -25,8 +28,7 @@ public class storeTests
 	public void LevelsAreBoughtWithASecondClickAndLevelThreeAfterLevelTwo()
 	{
 		scene.Start();
-		scene.OpenStore();
-		scene.OpenTab("shipCustomization");
+		scene.OpenStore("shipCustomization");
 		player.Kascade = 20000;
 		scene.Click("level3Button");
 		scene.Click("level3Button");
@@ -56,8 +58,7 @@ public class storeTests
 	public void ABuyBarThatRunsOutOrTooLittleMoneyBuysNothing()
 	{
 		scene.Start();
-		scene.OpenStore();
-		scene.OpenTab("shipCustomization");
+		scene.OpenStore("shipCustomization");
 		player.Kascade = 4999;
 		scene.Click("level2Button");
 		scene.Click("level2Button");

@@ -1,18 +1,15 @@
 using Xunit;
 
+/// <summary>
+/// Upgrades: the increment and decrement buttons of shipUpgradeButtons.
+/// </summary>
 public class upgradeTests
 {
-	private static void Open()
-	{
-		scene.Start();
-		scene.OpenStore();
-		scene.OpenTab("shipUpgrades");
-	}
-
 	[Fact]
 	public void AnIncrementBuysARankAndADecrementRefundsHalf()
 	{
-		Open();
+		scene.Start();
+		scene.OpenStore("shipUpgrades");
 		player.Kascade = 80;
 		scene.Click("healthIncrement");
 		Assert.Equal(0, player.Kascade);
@@ -30,7 +27,8 @@ public class upgradeTests
 	[Fact]
 	public void EachPriceTierNeedsItsLevelAndRefundsHalfItsPrice()
 	{
-		Open();
+		scene.Start();
+		scene.OpenStore("shipUpgrades");
 		foreach (var (rank, price, level2, level3) in new[] { (3, 80, 0, 0), (4, 200, 1, 0), (9, 200, 1, 0), (10, 500, 0, 1), (19, 500, 0, 1), (20, 0, 1, 1) })
 		{
 			player.Kascade = 1000;
@@ -58,7 +56,8 @@ public class upgradeTests
 	[Fact]
 	public void ShieldWaitsAFrameAndSalesKeepHealthHullAndShieldInBounds()
 	{
-		Open();
+		scene.Start();
+		scene.OpenStore("shipUpgrades");
 		player.Kascade = 80;
 		scene.Click("shieldIncrement");
 		Assert.Equal(1, player.ShieldBonus);

@@ -1,6 +1,9 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Equipping weapons: weaponEquip and itemStorage.
+/// </summary>
 public class weaponTests
 {
 	[Fact]
