@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -70,7 +71,7 @@ public class gameScene
 			for (int i = 1; i <= 3; i++)
 				pieces.Add(Template(piece + i, "asteroidParticle"));
 		var asteroids = new[] { Template("smallAsteroid", "Destructible"), Template("mediumAsteroid", "Destructible"), Template("largeAsteroid", "Destructible") };
-		foreach (var rock in new List<GameObject>(asteroids) { pieces[0], pieces[1], pieces[2], pieces[3], pieces[4], pieces[5], pieces[6], pieces[7], pieces[8] })
+		foreach (var rock in asteroids.Concat(pieces))
 		{
 			rock.AddComponent<Rigidbody2D>();
 			rock.AddComponent<Collider2D>();
