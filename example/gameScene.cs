@@ -28,12 +28,11 @@ public class gameScene
 		return new Sprite { name = name };
 	}
 
-	private static SpriteRenderer Show(GameObject shown, string sprite, int sortingOrder = 0)
+	private static void Show(GameObject shown, string sprite, int sortingOrder = 0)
 	{
 		var renderer = shown.AddComponent<SpriteRenderer>();
 		renderer.sprite = Art(sprite);
 		renderer.sortingOrder = sortingOrder;
-		return renderer;
 	}
 
 	private static T Script<T>(GameObject holder) where T : Component, new()
