@@ -75,14 +75,9 @@ public class gameScene
 			rock.AddComponent<Rigidbody2D>();
 			rock.AddComponent<Collider2D>();
 			var destroy = Script<particleDestroy>(rock);
-			// Filled in place: the constructor keeps this very array.
-			destroy.objectParticles[0] = dust;
-			destroy.shipParticles[0] = shipParticles[0];
-			for (int i = 1; i <= 9; i++)
-			{
-				destroy.objectParticles[i] = pieces[i - 1];
-				destroy.shipParticles[i] = shipParticles[(i + 2) / 3];
-			}
+			// Assigned as the inspector does: new arrays, not the initializers.
+			destroy.objectParticles = pieces.Prepend(dust).ToArray();
+			destroy.shipParticles = Enumerable.Range(0, 10).Select(i => shipParticles[(i + 2) / 3]).ToArray();
 			if (!rock.name.StartsWith("asteroidPieceSmall"))
 			{
 				var drop = rock.AddComponent<oreSpawn>();

@@ -25,9 +25,6 @@ public class particleDestroy : MonoBehaviour
 
   public particleDestroy ()
   {
-    // Runs before the inspector fills the array, so tempArray points at the field initializer
-    // array; it is not updated if the inspector assigns a new one.
-    tempArray = objectParticles;
     objectHealth = 1;
   }
 
@@ -37,6 +34,8 @@ public class particleDestroy : MonoBehaviour
     playerScript = (player)PlayerObject.GetComponent(typeof (player));
     oreSpawnerScript = (oreSpawn)GetComponent(typeof (oreSpawn));
     TempRB = (Rigidbody2D)GetComponent(typeof (Rigidbody2D));
+    // Taken here, once the inspector has assigned the array, not in the constructor.
+    tempArray = objectParticles;
     // Names must match the spawned clone names exactly; any other name keeps the default health of
     // 1.
     if (name == "smallAsteroid(Clone)") objectHealth = 3;
