@@ -45,14 +45,14 @@ public class projectileSpawn : MonoBehaviour
                 statusBarScale.energyReloaded = 0;
                 if (energySplit == 0)
                     energySpawn();
-                else SplitSpawn();
+                else SplitSpawn(true);
             }
             if (itemStorage.missileEquip == 1 && statusBarScale.missileReloaded == 1)
             {
                 statusBarScale.missileReloaded = 0;
                 if (missileSplit == 0)
                     missileSpawn();
-                else SplitSpawn();
+                else SplitSpawn(false);
             }
         }
     }
@@ -73,9 +73,10 @@ public class projectileSpawn : MonoBehaviour
     /// <summary>
     /// Split 1 gives two shots at plus and minus 2×spread degrees; split 2 adds a centre shot to
     /// make three; split 4 makes five, at 0 plus ±2 and ±6 times the spread. The energy and missile
-    /// spreads are added together for the angle.
+    /// spreads are added together for the angle. Only the volley of the weapon that reloaded
+    /// (energy or missile) is fired.
     /// </summary>
-    void SplitSpawn()
+    void SplitSpawn(bool energy)
     {
         int i;
         i = 0;
@@ -92,14 +93,14 @@ public class projectileSpawn : MonoBehaviour
                 // 360 minus the offset is the same rotation as minus the offset, so positive i
                 // turns the shot clockwise.
                 projectileSpawnRotation = projectileSpawnRotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
-                if (itemStorage.energyEquip == 1)
+                if (energy)
                 {
                     if (energySplit == 1)
                     {
                         Instantiate(EnergyWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
                     }
                 }
-                if (itemStorage.missileEquip == 1)
+                if (!energy)
                 {
                     if (missileSplit == 1)
                     {
@@ -115,14 +116,14 @@ public class projectileSpawn : MonoBehaviour
             i = 2;
 
             projectileSpawnRotation = PlayerObject.transform.rotation;
-            if (itemStorage.energyEquip == 1)
+            if (energy)
             {
                 if (energySplit == 2)
                 {
                     Instantiate(EnergyWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
                 }
             }
-            if (itemStorage.missileEquip == 1)
+            if (!energy)
             {
                 if (missileSplit == 2)
                 {
@@ -134,14 +135,14 @@ public class projectileSpawn : MonoBehaviour
             {
                 projectileSpawnRotation = PlayerObject.transform.rotation;
                 projectileSpawnRotation = projectileSpawnRotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
-                if (itemStorage.energyEquip == 1)
+                if (energy)
                 {
                     if (energySplit == 2)
                     {
                         Instantiate(EnergyWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
                     }
                 }
-                if (itemStorage.missileEquip == 1)
+                if (!energy)
                 {
                     if (missileSplit == 2)
                     {
@@ -155,14 +156,14 @@ public class projectileSpawn : MonoBehaviour
         {
             i = 6;
             projectileSpawnRotation = PlayerObject.transform.rotation;
-            if (itemStorage.energyEquip == 1)
+            if (energy)
             {
                 if (energySplit == 4)
                 {
                     Instantiate(EnergyWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
                 }
             }
-            if (itemStorage.missileEquip == 1)
+            if (!energy)
             {
                 if (missileSplit == 4)
                 {
@@ -175,14 +176,14 @@ public class projectileSpawn : MonoBehaviour
             {
                 projectileSpawnRotation = PlayerObject.transform.rotation;
                 projectileSpawnRotation = projectileSpawnRotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
-                if (itemStorage.energyEquip == 1)
+                if (energy)
                 {
                     if (energySplit == 4)
                     {
                         Instantiate(EnergyWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
                     }
                 }
-                if (itemStorage.missileEquip == 1)
+                if (!energy)
                 {
                     if (missileSplit == 4)
                     {

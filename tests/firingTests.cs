@@ -59,6 +59,21 @@ public class firingTests
 	}
 
 	[Fact]
+	public void EachReloadFiresOnlyItsOwnSplitVolley()
+	{
+		scene.Start();
+		scene.Click("dualBlastObject");
+		scene.Click("smallMissileObject");
+		projectileSpawn.missileSplit = 2;
+		statusBarScale.energyReloaded = 1;
+		statusBarScale.missileReloaded = 1;
+		Engine.SetButton("Fire", true);
+		scene.Frames(1);
+		Assert.Equal(3, scene.Clones("dualBlast(").Length);
+		Assert.Equal(3, scene.Clones("smallMissile(").Length);
+	}
+
+	[Fact]
 	public void AShotThatTouchesAnAsteroidBurstsIntoDust()
 	{
 		scene.Start();
