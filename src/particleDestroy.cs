@@ -220,9 +220,8 @@ public class particleDestroy : MonoBehaviour
       for (; particleCount >= 0;) 
       {
         if (arrayLocation != 0) r = Random.Range(arrayLocation - 1, arrayLocation + 2);
-        // rotation.z is the quaternion component, not an angle; it is scaled by 180 and then
-        // offset by plus or minus spread degrees.
-        Instantiate(tempArray[r], transform.position , Quaternion.Euler(0, 0, (direction.rotation.z * 180) + Random.Range(-spread, spread)));
+        // The contact's heading in degrees, offset by plus or minus spread degrees.
+        Instantiate(tempArray[r], transform.position , Quaternion.Euler(0, 0, direction.rotation.eulerAngles.z + Random.Range(-spread, spread)));
         particleCount--;
       }
     }

@@ -70,7 +70,7 @@ public class projectileMovement : MonoBehaviour
             // 11.
             while (r >= 0)
             {
-                Instantiate(weaponDust, transform.position, Quaternion.Euler(0, 0, transform.rotation.z * 180 + Random.Range(-25f, 25f)));
+                Instantiate(weaponDust, transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + Random.Range(-25f, 25f)));
                 r -= 1;
             }
             while (asteroidparticles >= 0)
