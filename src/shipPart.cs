@@ -665,7 +665,7 @@ public class shipPart : MonoBehaviour {
 
 			tempVector.x -= 0.087f;
 			tempVector.y += 0.085f;
-			Instantiate(shipEdgeObject, tempVector, Quaternion.Euler(0, 0, 180), gameObject.transform);
+			Instantiate(shipEdgeObject, tempVector, Quaternion.Euler(0, 0, 0), gameObject.transform);
 		}
 
 		if(name == "MicroBurst") {
