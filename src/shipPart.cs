@@ -851,7 +851,9 @@ public class shipPart : MonoBehaviour {
 
 			player.heldOre++;
 
-			// Destroying the ore on pickup stops the same object being counted on a later trigger.
+			// Destroy only runs at the end of the frame, so the tag is cleared at once: another part
+			// touching the same ore in this step does not count it again.
+			temp.gameObject.tag = "Untagged";
 			Destroy(temp.gameObject);
 		}
 
