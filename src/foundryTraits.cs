@@ -29,9 +29,9 @@ public class foundryTraits : MonoBehaviour
         if (name == "foundryRing1") RB.AddTorque(-3);
     }
 
-    public virtual void OnTriggerEnter2D(Collider2D temp)
+    public virtual void OnTriggerEnter2D(Collider2D collider)
     {
-        if (temp.gameObject.tag == "shipPart")
+        if (collider.gameObject.tag == "shipPart")
         {
             if (name == "foundryCenter")
             {
@@ -51,9 +51,9 @@ public class foundryTraits : MonoBehaviour
         }
     }
 
-    public virtual void OnTriggerExit2D(Collider2D temp)
+    public virtual void OnTriggerExit2D(Collider2D collider)
     {
-        if (temp.gameObject.tag == "shipPart")
+        if (collider.gameObject.tag == "shipPart")
         {
             if (name == "foundryCenter")
             {

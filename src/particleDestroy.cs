@@ -49,13 +49,13 @@ public class particleDestroy : MonoBehaviour
     if (!(transform.position.x > 6)) if (!(transform.position.x < -4)) if (!(transform.position.y > 5)) if (!(transform.position.y < -3)) Destroy(gameObject); // Destroys the object if it starts inside these bounds.
     }
 
-  public virtual void OnTriggerEnter2D (Collider2D temp)
+  public virtual void OnTriggerEnter2D (Collider2D collider)
   {
     // get the position and rotation of other object;
-    direction = temp.transform;
+    direction = collider.transform;
 
     // Objects touching the foundry ring in the first seconds are removed without particles.
-    if (temp.gameObject.name == "foundryRing1")
+    if (collider.gameObject.name == "foundryRing1")
     {
       // During the first 5 seconds of play, ring contact removes objects silently; after that they
       // burst.
@@ -66,7 +66,7 @@ public class particleDestroy : MonoBehaviour
     }
 
     // if the object is hot by the a weapon.
-    if (temp.gameObject.tag == "Projectile")
+    if (collider.gameObject.tag == "Projectile")
     {
       // removes the players weapon attack from the objects health.
       objectHealth = objectHealth - player.totalAttack;
@@ -99,7 +99,7 @@ public class particleDestroy : MonoBehaviour
     }
 
     // if hit by the player body or ship.
-    if (temp.gameObject.tag == "shipPart")
+    if (collider.gameObject.tag == "shipPart")
     {
         // if the player health is 0, supa particles are well in order.
         if (player.currentHealth <= 0) 

@@ -59,12 +59,12 @@ public class projectileMovement : MonoBehaviour
 
     }
 
-    void OnTriggerEnter2D(Collider2D temp)
+    void OnTriggerEnter2D(Collider2D collider)
     {
         int r = 50;
         int asteroidparticles = 10;
 
-        if (temp.gameObject.tag == "Destructible" || temp.gameObject.tag == "asteroidParticle")
+        if (collider.gameObject.tag == "Destructible" || collider.gameObject.tag == "asteroidParticle")
         {
             // Counts from 50 down to 0, so 51 dust pieces spawn; the particle loop below spawns
             // 11.

@@ -802,9 +802,9 @@ public class shipPart : MonoBehaviour {
 	/// Damage and pickup are handled separately. One trigger can only match one of the two tag
 	/// checks, so a collision never both hurts and collects.
 	/// </summary>
-	public void OnTriggerEnter2D (Collider2D temp) {
+	public void OnTriggerEnter2D (Collider2D collider) {
 
-		if( temp.gameObject.tag == "Destructible" || temp.gameObject.tag == "asteroidParticle") {
+		if( collider.gameObject.tag == "Destructible" || collider.gameObject.tag == "asteroidParticle") {
 
 			// An object with a damaging tag but a name not listed below leaves r at 0 and deals no
 			// health damage. It still costs one hull point if hull remains.
@@ -812,13 +812,13 @@ public class shipPart : MonoBehaviour {
 
 			// Only spawned copies match, because instantiated objects carry the "(Clone)" suffix.
 			// An object renamed or placed directly in the scene falls through to 0.
-			if(temp.gameObject.name == "smallAsteroid(Clone)") r = 100;
-			if(temp.gameObject.name == "mediumAsteroid(Clone)") r = 300;
-			if(temp.gameObject.name == "largeAsteroid(Clone)") r = 500;
+			if(collider.gameObject.name == "smallAsteroid(Clone)") r = 100;
+			if(collider.gameObject.name == "mediumAsteroid(Clone)") r = 300;
+			if(collider.gameObject.name == "largeAsteroid(Clone)") r = 500;
 
-			if( temp.gameObject.name == "asteroidPieceSmall1(Clone)" || temp.gameObject.name == "asteroidPieceSmall2(Clone)" || temp.gameObject.name == "asteroidPieceSmall3(Clone)") r = 50;
-			if( temp.gameObject.name == "asteroidPiece1(Clone)" || temp.gameObject.name == "asteroidPiece2(Clone)" || temp.gameObject.name == "asteroidPiece3(Clone)") r = 80;
-			if( temp.gameObject.name == "asteroidPieceLarge1(Clone)" || temp.gameObject.name == "asteroidPieceLarge2(Clone)" || temp.gameObject.name == "asteroidPieceLarge3(Clone)") r = 200;
+			if( collider.gameObject.name == "asteroidPieceSmall1(Clone)" || collider.gameObject.name == "asteroidPieceSmall2(Clone)" || collider.gameObject.name == "asteroidPieceSmall3(Clone)") r = 50;
+			if( collider.gameObject.name == "asteroidPiece1(Clone)" || collider.gameObject.name == "asteroidPiece2(Clone)" || collider.gameObject.name == "asteroidPiece3(Clone)") r = 80;
+			if( collider.gameObject.name == "asteroidPieceLarge1(Clone)" || collider.gameObject.name == "asteroidPieceLarge2(Clone)" || collider.gameObject.name == "asteroidPieceLarge3(Clone)") r = 200;
 
 			// While any hull remains, each hit costs one hull point and halves the damage with
 			// integer division. For example, a large asteroid does 500 → 250, and a small piece
@@ -835,26 +835,26 @@ public class shipPart : MonoBehaviour {
 
 		// Pickup stops once heldOre reaches totalCargo, and the ore object is then left in place.
 		// The check is per collision, so at most one unit is taken each time.
-		if( temp.gameObject.tag == "Ore" && player.heldOre < player.totalCargo) {
+		if( collider.gameObject.tag == "Ore" && player.heldOre < player.totalCargo) {
 
 			// An ore-tagged object whose name matches none of these still uses a cargo slot and is
 			// destroyed, but no ore count rises.
-			if(temp.gameObject.name == "copperOre(Clone)") player.Copper++;
-			if(temp.gameObject.name == "silverOre(Clone)") player.Silver++;
-			if(temp.gameObject.name == "goldOre(Clone)") player.Gold++;
-			if(temp.gameObject.name == "diamondOre(Clone)") player.Diamond++;
-			if(temp.gameObject.name == "uraniumOre(Clone)") player.Uranium++;
-			if(temp.gameObject.name == "siliconOre(Clone)") player.Silicon++;
-			if(temp.gameObject.name == "crystalOre(Clone)") player.Crystal++;
-			if(temp.gameObject.name == "magnesiumOre(Clone)") player.Magnesium++;
-			if(temp.gameObject.name == "fluoriteOre(Clone)") player.Fluorite++;
+			if(collider.gameObject.name == "copperOre(Clone)") player.Copper++;
+			if(collider.gameObject.name == "silverOre(Clone)") player.Silver++;
+			if(collider.gameObject.name == "goldOre(Clone)") player.Gold++;
+			if(collider.gameObject.name == "diamondOre(Clone)") player.Diamond++;
+			if(collider.gameObject.name == "uraniumOre(Clone)") player.Uranium++;
+			if(collider.gameObject.name == "siliconOre(Clone)") player.Silicon++;
+			if(collider.gameObject.name == "crystalOre(Clone)") player.Crystal++;
+			if(collider.gameObject.name == "magnesiumOre(Clone)") player.Magnesium++;
+			if(collider.gameObject.name == "fluoriteOre(Clone)") player.Fluorite++;
 
 			player.heldOre++;
 
 			// Destroy only runs at the end of the frame, so the tag is cleared at once: another part
 			// touching the same ore in this step does not count it again.
-			temp.gameObject.tag = "Untagged";
-			Destroy(temp.gameObject);
+			collider.gameObject.tag = "Untagged";
+			Destroy(collider.gameObject);
 		}
 
 	}
@@ -864,7 +864,7 @@ public class shipPart : MonoBehaviour {
 	/// space stay visible. This part's own markers are also deactivated if they stay inside its
 	/// collider. Only objects named exactly "shipEdge(Clone)" are affected.
 	/// </summary>
-	public void OnTriggerStay2D (Collider2D temp) {
-		if(temp.gameObject.name == "shipEdge(Clone)") temp.gameObject.SetActive(false);
+	public void OnTriggerStay2D (Collider2D collider) {
+		if(collider.gameObject.name == "shipEdge(Clone)") collider.gameObject.SetActive(false);
 	}
 }
