@@ -15,7 +15,7 @@ public class chunkSpawner : MonoBehaviour
 	public GameObject[] AsteroidParticles = new GameObject[9];
 
 	private int state;
-	private Vector3 temp;
+	private Vector3 spawnPosition;
 	[System.NonSerialized]
 	public static float spawnRange = 20;
 	private Random rand;
@@ -87,25 +87,25 @@ public class chunkSpawner : MonoBehaviour
 			if (direction == 1)
 			{
 				if (state == 0)
-					temp = new Vector3 (transform.position.x+Random.Range(spawnRange, -spawnRange), player.spawnRangeY.x-Random.Range(0, spawnRange), 0f);
+					spawnPosition = new Vector3 (transform.position.x+Random.Range(spawnRange, -spawnRange), player.spawnRangeY.x-Random.Range(0, spawnRange), 0f);
 				if (state == 1)
-					temp = new Vector3 (transform.position.x+Random.Range(spawnRange, -spawnRange), player.spawnRangeY.y+Random.Range(0, spawnRange), 0f);
+					spawnPosition = new Vector3 (transform.position.x+Random.Range(spawnRange, -spawnRange), player.spawnRangeY.y+Random.Range(0, spawnRange), 0f);
 			}
 			if (direction == 0)
 			{
 				if (state == 0)
-					temp = new Vector3 (player.spawnRangeX.x-Random.Range(0, spawnRange), transform.position.y+Random.Range(spawnRange, -spawnRange), 0f);
+					spawnPosition = new Vector3 (player.spawnRangeX.x-Random.Range(0, spawnRange), transform.position.y+Random.Range(spawnRange, -spawnRange), 0f);
 				if (state == 1)
-					temp = new Vector3 (player.spawnRangeX.y+Random.Range(0, spawnRange), transform.position.y+Random.Range(spawnRange, -spawnRange), 0f);
+					spawnPosition = new Vector3 (player.spawnRangeX.y+Random.Range(0, spawnRange), transform.position.y+Random.Range(spawnRange, -spawnRange), 0f);
 			}
 			if (direction == 3)
-				temp = new Vector3 (transform.position.x+Random.Range(-spawnRange, spawnRange), transform.position.y+Random.Range(spawnRange, -spawnRange), 0f);
+				spawnPosition = new Vector3 (transform.position.x+Random.Range(-spawnRange, spawnRange), transform.position.y+Random.Range(spawnRange, -spawnRange), 0f);
 
 			if (starQuantity > 0)
 			{
 				// Integer Random.Range excludes the max, so r is 0 or 1 for the two-star array.
 				r = Random.Range(0, 2);
-				Instantiate (Stars[r], temp, Quaternion.Euler (0f, 0f, Random.Range (0,360)), StarParent.transform);
+				Instantiate (Stars[r], spawnPosition, Quaternion.Euler (0f, 0f, Random.Range (0,360)), StarParent.transform);
 				starQuantity -= 1;
 			}
 
@@ -122,7 +122,7 @@ public class chunkSpawner : MonoBehaviour
 				if (r >= 8)
 					r = 2;
 				
-				Instantiate (Asteroids[r], temp, Quaternion.Euler (0f, 0f, Random.Range (0,360)), AsteroidParent.transform);
+				Instantiate (Asteroids[r], spawnPosition, Quaternion.Euler (0f, 0f, Random.Range (0,360)), AsteroidParent.transform);
 				asteroidQuantity -= 1;
 			}
 
@@ -140,7 +140,7 @@ public class chunkSpawner : MonoBehaviour
 				// Centre 1, 4 or 7 plus -1..+1 gives an index 0-8, so each asteroid type maps to a
 				// group of three particle prefabs.
 				r = Random.Range(r-1, r+2);
-				Instantiate (AsteroidParticles[r], temp, Quaternion.Euler (0f, 0f, Random.Range (0,360)), AsteroidParent.transform);
+				Instantiate (AsteroidParticles[r], spawnPosition, Quaternion.Euler (0f, 0f, Random.Range (0,360)), AsteroidParent.transform);
 				particleQuantity -= 1;
 			}
 		}

@@ -22,33 +22,33 @@ public class oreSpawn : MonoBehaviour
 		// The bands are copper 1-40, silver 40-60, gold 60-72, diamond 72-81, uranium 81-89,
 		// silicon 89-94, crystal 94-97, magnesium 97-99, fluorite 99-100; the lower bound of 1
 		// makes copper's band 39 wide, not 40.
-		float temp = Random.Range(1.0f, 100.0f);
+		float roll = Random.Range(1.0f, 100.0f);
 
-		if (temp <= 40)
+		if (roll <= 40)
 			Instantiate (copperOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 60 && temp > 40)
+		if (roll <= 60 && roll > 40)
 			Instantiate (silverOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 72 && temp > 60)
+		if (roll <= 72 && roll > 60)
 			Instantiate (goldOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 81 && temp > 72)
+		if (roll <= 81 && roll > 72)
 			Instantiate (diamondOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 89 && temp > 81)
+		if (roll <= 89 && roll > 81)
 			Instantiate (uraniumOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 94 && temp > 89)
+		if (roll <= 94 && roll > 89)
 			Instantiate (siliconOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 97 && temp > 94)
+		if (roll <= 97 && roll > 94)
 			Instantiate (crystalOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 99 && temp > 97)
+		if (roll <= 99 && roll > 97)
 			Instantiate (magnesiumOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 
-		if (temp <= 100 && temp > 99)
+		if (roll <= 100 && roll > 99)
 			Instantiate (fluoriteOre, transform.position, Quaternion.Euler (0f, 0f, Random.Range (0f, 360f)));
 	}
 }

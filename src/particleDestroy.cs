@@ -14,9 +14,9 @@ public class particleDestroy : MonoBehaviour
   public GameObject[] shipParticles =  new GameObject[10];
   private player playerScript; // Cached component reference;
   private oreSpawn oreSpawnerScript;
-  private Rigidbody2D TempRB;
+  private Rigidbody2D RB;
   private Random rand;
-  private GameObject[] tempArray;
+  private GameObject[] particleSource;
   private Transform direction;
   private int spread;
   private int particleCount;
@@ -33,9 +33,9 @@ public class particleDestroy : MonoBehaviour
     // grabs the player gameobject and all components it conatines
     playerScript = (player)PlayerObject.GetComponent(typeof (player));
     oreSpawnerScript = (oreSpawn)GetComponent(typeof (oreSpawn));
-    TempRB = (Rigidbody2D)GetComponent(typeof (Rigidbody2D));
+    RB = (Rigidbody2D)GetComponent(typeof (Rigidbody2D));
     // Taken here, once the inspector has assigned the array, not in the constructor.
-    tempArray = objectParticles;
+    particleSource = objectParticles;
     // Names must match the spawned clone names exactly; any other name keeps the default health of
     // 1.
     if (name == "smallAsteroid(Clone)") objectHealth = 3;
@@ -76,7 +76,7 @@ public class particleDestroy : MonoBehaviour
         // some cool particles
         particleCount = Random.Range(0, 3);
         // Particles come out with no angle change; destruction(2) picks from slots 1 to 3 of
-        // tempArray.
+        // particleSource.
         spread = 0;
         destruction(2);
 
@@ -85,10 +85,10 @@ public class particleDestroy : MonoBehaviour
         destruction(0);
 
         // adds a some forspin
-        TempRB.AddForce((direction.transform.up * Random.Range(2.0f, 10) * Time.deltaTime * 100));
+        RB.AddForce((direction.transform.up * Random.Range(2.0f, 10) * Time.deltaTime * 100));
         // Both pushes scale with Time.deltaTime, so their strength depends on the frame time of
         // the hit frame.
-        TempRB.AddTorque(Random.Range(-1.0f, 1) * Time.deltaTime * 1000);
+        RB.AddTorque(Random.Range(-1.0f, 1) * Time.deltaTime * 1000);
       } // if it has no health minus the asteroid pieces.
       else 
       {
@@ -177,7 +177,7 @@ public class particleDestroy : MonoBehaviour
   public virtual void shipDestruction ()
   {
       // for when the is destroied.
-      tempArray = shipParticles;
+      particleSource = shipParticles;
       // Switches the source to shipParticles for all later destruction calls on this object.
       spread = 0;
       particleCount = 200;
@@ -210,7 +210,7 @@ public class particleDestroy : MonoBehaviour
         // if the object is not null or empty, randomiser
         if (arrayLocation != 0) r = Random.Range(arrayLocation - 1, arrayLocation + 2);
         // creates a random rotation 
-        Instantiate(tempArray[r], transform.position , Quaternion.Euler(0, 0, Random.Range(0f, 360)));
+        Instantiate(particleSource[r], transform.position , Quaternion.Euler(0, 0, Random.Range(0f, 360)));
         // reduuces the counter
         particleCount--;
       }
@@ -221,7 +221,7 @@ public class particleDestroy : MonoBehaviour
       {
         if (arrayLocation != 0) r = Random.Range(arrayLocation - 1, arrayLocation + 2);
         // The contact's heading in degrees, offset by plus or minus spread degrees.
-        Instantiate(tempArray[r], transform.position , Quaternion.Euler(0, 0, direction.rotation.eulerAngles.z + Random.Range(-spread, spread)));
+        Instantiate(particleSource[r], transform.position , Quaternion.Euler(0, 0, direction.rotation.eulerAngles.z + Random.Range(-spread, spread)));
         particleCount--;
       }
     }

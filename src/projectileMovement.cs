@@ -5,7 +5,7 @@ public class projectileMovement : MonoBehaviour
     public GameObject PlayerObject;
     public GameObject weaponDust;
     public GameObject weaponParticle;
-    private Rigidbody2D TempRB;
+    private Rigidbody2D RB;
     private player playerScript;
     private Random rand;
 
@@ -22,10 +22,10 @@ public class projectileMovement : MonoBehaviour
     void Start()
     {
         playerScript = (player)PlayerObject.GetComponent(typeof(player));
-        TempRB = (Rigidbody2D)GetComponent(typeof(Rigidbody2D));
+        RB = (Rigidbody2D)GetComponent(typeof(Rigidbody2D));
         // Starts with the ship's current velocity so shots fired while moving are not outrun by
         // the ship.
-        TempRB.velocity = ((Rigidbody2D)PlayerObject.GetComponent(typeof(Rigidbody2D))).velocity;
+        RB.velocity = ((Rigidbody2D)PlayerObject.GetComponent(typeof(Rigidbody2D))).velocity;
 
         if (Life > 0)
         {
@@ -39,7 +39,7 @@ public class projectileMovement : MonoBehaviour
     {
         // Thrust along the shot's own up axis, scaled by frame time, so it keeps accelerating
         // forward.
-        TempRB.AddForce(transform.up * (30 * Time.deltaTime));
+        RB.AddForce(transform.up * (30 * Time.deltaTime));
     }
 
     void rotationMath()

@@ -806,30 +806,30 @@ public class shipPart : MonoBehaviour {
 
 		if( collider.gameObject.tag == "Destructible" || collider.gameObject.tag == "asteroidParticle") {
 
-			// An object with a damaging tag but a name not listed below leaves r at 0 and deals no
-			// health damage. It still costs one hull point if hull remains.
-			int r = 0;
+			// An object with a damaging tag but a name not listed below leaves damage at 0 and deals
+			// no health damage. It still costs one hull point if hull remains.
+			int damage = 0;
 
 			// Only spawned copies match, because instantiated objects carry the "(Clone)" suffix.
 			// An object renamed or placed directly in the scene falls through to 0.
-			if(collider.gameObject.name == "smallAsteroid(Clone)") r = 100;
-			if(collider.gameObject.name == "mediumAsteroid(Clone)") r = 300;
-			if(collider.gameObject.name == "largeAsteroid(Clone)") r = 500;
+			if(collider.gameObject.name == "smallAsteroid(Clone)") damage = 100;
+			if(collider.gameObject.name == "mediumAsteroid(Clone)") damage = 300;
+			if(collider.gameObject.name == "largeAsteroid(Clone)") damage = 500;
 
-			if( collider.gameObject.name == "asteroidPieceSmall1(Clone)" || collider.gameObject.name == "asteroidPieceSmall2(Clone)" || collider.gameObject.name == "asteroidPieceSmall3(Clone)") r = 50;
-			if( collider.gameObject.name == "asteroidPiece1(Clone)" || collider.gameObject.name == "asteroidPiece2(Clone)" || collider.gameObject.name == "asteroidPiece3(Clone)") r = 80;
-			if( collider.gameObject.name == "asteroidPieceLarge1(Clone)" || collider.gameObject.name == "asteroidPieceLarge2(Clone)" || collider.gameObject.name == "asteroidPieceLarge3(Clone)") r = 200;
+			if( collider.gameObject.name == "asteroidPieceSmall1(Clone)" || collider.gameObject.name == "asteroidPieceSmall2(Clone)" || collider.gameObject.name == "asteroidPieceSmall3(Clone)") damage = 50;
+			if( collider.gameObject.name == "asteroidPiece1(Clone)" || collider.gameObject.name == "asteroidPiece2(Clone)" || collider.gameObject.name == "asteroidPiece3(Clone)") damage = 80;
+			if( collider.gameObject.name == "asteroidPieceLarge1(Clone)" || collider.gameObject.name == "asteroidPieceLarge2(Clone)" || collider.gameObject.name == "asteroidPieceLarge3(Clone)") damage = 200;
 
 			// While any hull remains, each hit costs one hull point and halves the damage with
 			// integer division. For example, a large asteroid does 500 → 250, and a small piece
 			// does 50 → 25. With no hull left the full value applies.
 			if(player.currentHull > 0) {
-				r /= 2;
+				damage /= 2;
 				player.currentHull--;
 			}
 			// Health is not clamped and can go below zero. Update treats any value of zero or less
 			// as destroyed.
-			player.currentHealth -= r;
+			player.currentHealth -= damage;
 
 		}
 

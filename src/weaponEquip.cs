@@ -52,8 +52,8 @@ public class weaponEquip : MonoBehaviour
 
     void OnMouseDown()
     {
-        int energyIsEquipped;
-        energyIsEquipped = 0;
+        int categoryIsEquipped;
+        categoryIsEquipped = 0;
 
         int slot;
         int full;
@@ -64,17 +64,17 @@ public class weaponEquip : MonoBehaviour
         full = 0;
         x = 0;
 
-        // energyIsEquipped holds the equipped flag of whichever category this item belongs to,
+        // categoryIsEquipped holds the equipped flag of whichever category this item belongs to,
         // energy or missile.
         if (this.gameObject.tag == "Energy")
-            energyIsEquipped = itemStorage.energyEquip;
+            categoryIsEquipped = itemStorage.energyEquip;
 
         if (this.gameObject.tag == "Missile")
-            energyIsEquipped = itemStorage.missileEquip;
+            categoryIsEquipped = itemStorage.missileEquip;
 
         // An item can only be equipped when nothing of its category is equipped; clicking another
         // item while one is equipped does nothing.
-        if (energyIsEquipped == 0)
+        if (categoryIsEquipped == 0)
         {
             // Item Placement Stuff
             for (x = 0; x < itemStorage.itemArray.Length && full == 0; x++)
@@ -94,7 +94,7 @@ public class weaponEquip : MonoBehaviour
 
         }
 
-        else if (energyIsEquipped == 1 && equipped == 1)
+        else if (categoryIsEquipped == 1 && equipped == 1)
         {
             // Unequipping sends the item to the first free slot; with all eight full it goes to
             // slot 0.
