@@ -58,16 +58,12 @@ public class projectileSpawn : MonoBehaviour
     }
     void energySpawn()
     {
-        Quaternion projectileSpawnRotation;
-        projectileSpawnRotation = PlayerObject.transform.rotation;
-        Instantiate(EnergyWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
+        Instantiate(EnergyWeapon, transform.position, PlayerObject.transform.rotation, weaponPartsParent.transform);
     }
 
     void missileSpawn()
     {
-        Quaternion projectileSpawnRotation;
-        projectileSpawnRotation = PlayerObject.transform.rotation;
-        Instantiate(MissileWeapon, transform.position, projectileSpawnRotation, weaponPartsParent.transform);
+        Instantiate(MissileWeapon, transform.position, PlayerObject.transform.rotation, weaponPartsParent.transform);
     }
 
     /// <summary>
@@ -79,20 +75,17 @@ public class projectileSpawn : MonoBehaviour
     void SplitSpawn(bool energy)
     {
         int i;
-        i = 0;
 
         Quaternion projectileSpawnRotation;
-        projectileSpawnRotation = PlayerObject.transform.rotation;
 
         if (energySplit == 1 || missileSplit == 1)
         {
             i = 2;
             while (i >= -2)
             {
-                projectileSpawnRotation = PlayerObject.transform.rotation;
                 // 360 minus the offset is the same rotation as minus the offset, so positive i
                 // turns the shot clockwise.
-                projectileSpawnRotation = projectileSpawnRotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
+                projectileSpawnRotation = PlayerObject.transform.rotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
                 if (energy)
                 {
                     if (energySplit == 1)
@@ -133,8 +126,7 @@ public class projectileSpawn : MonoBehaviour
 
             while (i >= -2)
             {
-                projectileSpawnRotation = PlayerObject.transform.rotation;
-                projectileSpawnRotation = projectileSpawnRotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
+                projectileSpawnRotation = PlayerObject.transform.rotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
                 if (energy)
                 {
                     if (energySplit == 2)
@@ -174,8 +166,7 @@ public class projectileSpawn : MonoBehaviour
             // Visits 6, 2, -2 and -6, four side shots around the centre one.
             while (i >= -6)
             {
-                projectileSpawnRotation = PlayerObject.transform.rotation;
-                projectileSpawnRotation = projectileSpawnRotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
+                projectileSpawnRotation = PlayerObject.transform.rotation * Quaternion.Euler(0, 0, 360 - (i * (energySpread + missileSpread)));
                 if (energy)
                 {
                     if (energySplit == 4)
