@@ -19,7 +19,7 @@ public class itemStorage : MonoBehaviour
         energyEquip = 0;
         missileEquip = 0;
 
-        for (x = 0; x <= 7; x++)
+        for (x = 0; x < itemArray.Length; x++)
         {
             itemArray[x] = 0;
         }
